@@ -1,0 +1,6 @@
+namespace PAPER_TERMINAL.LotluAmbarKabul
+{
+    class clsIslemler
+    {
+    }
+}
