@@ -1,0 +1,2 @@
+using System.Windows.Forms;
+namespace PAPER_TERMINAL { public class frmKullaniciGirisi : Form { } }

@@ -1,0 +1,77 @@
+// Stand-in for SQL Server Compact (System.Data.SqlServerCe): the members the terminal calls, over
+// SQLite (Mono.Data.Sqlite) on the same file path. It turns "int IDENTITY PRIMARY KEY" into
+// SQLite's autoincrementing key and answers SYS.tables / sys.columns from SQLite's catalogue.
+using System;
+using System.Data.Common;
+using System.IO;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace System.Data.SqlServerCe
+{
+    public class SqlCeEngine
+    {
+        readonly string baglanti;
+        public SqlCeEngine(string connectionString) { baglanti = connectionString; }
+
+        public void CreateDatabase()
+        {
+            string dosya = SqlCeConnection.Dosya(baglanti);
+            if (File.Exists(dosya)) throw new InvalidOperationException("The database file already exists: " + dosya);
+            using (SqlCeConnection cn = new SqlCeConnection(baglanti)) cn.Open();
+        }
+    }
+
+    public class SqlCeConnection : IDisposable
+    {
+        internal readonly SqliteConnection Sqlite;
+
+        public SqlCeConnection(string connectionString)
+        {
+            Sqlite = new SqliteConnection("Data Source=" + Dosya(connectionString) + ";Version=3");
+        }
+
+        internal static string Dosya(string connectionString)
+        {
+            DbConnectionStringBuilder b = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            return b["Data Source"].ToString().Replace('\\', Path.DirectorySeparatorChar);
+        }
+
+        public void Open()
+        {
+            Sqlite.Open();
+            using (SqliteCommand cmd = new SqliteCommand(
+                "CREATE TEMP VIEW sys_tables AS SELECT name || '' AS name, name || '' AS object_id FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%';" +
+                "CREATE TEMP VIEW sys_columns AS SELECT m.name || '' AS object_id, c.name || '' AS name FROM main.sqlite_master AS m, pragma_table_info(m.name) AS c WHERE m.type = 'table';", Sqlite))
+                cmd.ExecuteNonQuery();
+        }
+
+        public void Close() { Sqlite.Close(); }
+        public void Dispose() { Sqlite.Dispose(); }
+    }
+
+    public class SqlCeCommand : IDisposable
+    {
+        readonly SqliteCommand komut;
+        public SqlCeParameterCollection Parameters { get; private set; }
+
+        public SqlCeCommand(string commandText, SqlCeConnection connection)
+        {
+            string sql = Regex.Replace(commandText, @"\bint\s+IDENTITY(\s*\(\s*\d+\s*,\s*\d+\s*\))?\s+PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bsys\.(tables|columns)\b", "sys_$1", RegexOptions.IgnoreCase);
+            komut = new SqliteCommand(sql, connection.Sqlite);
+            Parameters = new SqlCeParameterCollection(komut);
+        }
+
+        public int ExecuteNonQuery() { return komut.ExecuteNonQuery(); }
+        public DbDataReader ExecuteReader() { return komut.ExecuteReader(); }
+        public void Dispose() { komut.Dispose(); }
+    }
+
+    public class SqlCeParameterCollection
+    {
+        readonly SqliteCommand komut;
+        internal SqlCeParameterCollection(SqliteCommand komut) { this.komut = komut; }
+        public void AddWithValue(string parameterName, object value) { komut.Parameters.AddWithValue(parameterName, value); }
+    }
+}
