@@ -18,7 +18,7 @@ namespace System.Data.SqlServerCe
         {
             string dosya = SqlCeConnection.Dosya(baglanti);
             if (File.Exists(dosya)) throw new InvalidOperationException("The database file already exists: " + dosya);
-            using (SqlCeConnection cn = new SqlCeConnection(baglanti)) cn.Open();
+            using (SqliteConnection cn = new SqliteConnection("Data Source=" + dosya + ";Version=3")) cn.Open();
         }
     }
 
@@ -28,7 +28,7 @@ namespace System.Data.SqlServerCe
 
         public SqlCeConnection(string connectionString)
         {
-            Sqlite = new SqliteConnection("Data Source=" + Dosya(connectionString) + ";Version=3");
+            Sqlite = new SqliteConnection("Data Source=" + Dosya(connectionString) + ";Version=3;FailIfMissing=True");
         }
 
         internal static string Dosya(string connectionString)

@@ -36,6 +36,12 @@ namespace PAPER_TERMINAL.Tests
             clsTools.User.ambarBilgileri.AdresliTakip = adresli;
         }
 
+        /// <summary>Loads the stand-in's sample data file (stubs/SqlServer/ornek.sql).</summary>
+        public static void OrnekVeri()
+        {
+            Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ornek.sql")));
+        }
+
         public static int Sql(string sql)
         {
             return MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, sql);
@@ -58,11 +64,7 @@ namespace PAPER_TERMINAL.Tests
                 {
                     if (!f.Modal || !f.Visible || f.Tag as string == "cevaplandi") continue;
                     f.Tag = "cevaplandi";
-                    if (f is frmMessagaBox)
-                    {
-                        mesajlar.Add(f.Controls.Find("lblMesaj", true)[0].Text);
-                        if (cevap == null) f.Close();
-                    }
+                    if (f is frmMessagaBox) mesajlar.Add(f.Controls.Find("lblMesaj", true)[0].Text);
                     if (cevap != null) cevap(f); else f.Close();
                     break;
                 }
