@@ -57,29 +57,43 @@ namespace PAPER_TERMINAL.Tests
         public static List<string> Calistir(Action islem, Action<Form> cevap = null)
         {
             List<string> mesajlar = new List<string>();
+            Exception hata = null;
             Timer zamanlayici = new Timer { Interval = 50 };
             zamanlayici.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 {
                     if (!f.Modal || !f.Visible || f.Tag as string == "cevaplandi") continue;
                     f.Tag = "cevaplandi";
                     if (f is frmMessagaBox) mesajlar.Add(f.Controls.Find("lblMesaj", true)[0].Text);
-                    if (cevap != null) cevap(f); else f.Close();
+                    try { if (cevap != null) cevap(f); else f.Close(); }
+                    catch (Exception ex) { hata = hata ?? ex; f.Close(); }
                     break;
                 }
             };
             zamanlayici.Start();
             try { islem(); }
             finally { zamanlayici.Dispose(); }
+            if (hata != null) throw new Exception("A dialog's answer failed", hata);
             return mesajlar;
         }
 
-        /// <summary>Calls a form's private event handler, as a click would.</summary>
-        public static void Tikla(object form, string olay)
+        /// <summary>Calls a form's private event handler, as a click (or the given event) would.</summary>
+        public static void Tikla(object form, string olay, EventArgs e = null)
         {
-            form.GetType().GetMethod(olay, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.FlattenHierarchy)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var yontem = t.GetMethod(olay, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (yontem != null) { yontem.Invoke(form, new object[] { null, e ?? EventArgs.Empty }); return; }
+            }
+            throw new MissingMethodException(olay);
+        }
+
+        /// <summary>Types the text into the box and presses Enter.</summary>
+        public static void Yaz(object form, string kutu, string metin)
+        {
+            Alan<TextBox>(form, kutu).Text = metin;
+            Tikla(form, kutu + "_KeyDown", new KeyEventArgs(Keys.Enter));
         }
 
         public static T Alan<T>(object form, string ad)
