@@ -1,2 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
-namespace PAPER_TERMINAL.KonteynerTeslimAlma { public class frmTeslimAlma : Form { public frmTeslimAlma(int id, string b, string t, string c) { } } }
+using PAPER_TERMINAL.AdresBilgisi;
+using frmLotBilgisi = PAPER_TERMINAL.DepoSayim.frmLotBilgisi;
+using PAPER_TERMINAL.DigerFisler.Ek_Fisler.LotluMalKabul;
+
+namespace PAPER_TERMINAL.KonteynerTeslimAlma
+{
+    /// <summary>
+    /// Receipt of one container order: item scans against the order's open lines, lots of
+    /// lot-tracked items through frmLotBilgisi, and KAYDET to write the received quantities.
+    /// </summary>
+    public partial class frmTeslimAlma : Form
+    {
+        readonly int _siparisID;
+        readonly List<clsSatirlar> _satirlar;
+        clsSatirlar _bekleyen;
+        bool _lotBekleniyor;
+
+        public frmTeslimAlma(int siparisID, string belgeNo, string tarih, string cari)
+        {
+            InitializeComponent();
+            _siparisID = siparisID;
+            lblBelge.Text = "DOSYA NO: " + belgeNo + "   " + tarih;
+            lblCari.Text = cari;
+            _satirlar = clsKontrolluIslemler.Ornekle.Satirlar(siparisID);
+            ActiveControl = txtBarkod;
+            EkranTasarimi();
+        }
+
+        void Uyari(string mesaj)
+        {
+            new frmMessagaBox(frmMessagaBox.gelisTipi.Uyari, mesaj).ShowDialog();
+        }
+
+        private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter) return;
+            string barkod = txtBarkod.Text.Trim();
+            txtBarkod.Text = "";
+            if (barkod == "") return;
+
+            clsOkunan okunan = clsKontrolluIslemler.Ornekle.SatirGetir(barkod);
+            clsSatirlar satir = okunan == null ? null : _satirlar.FirstOrDefault(s => s.ItemID == okunan.ItemID);
+            if (satir == null)
+            {
+                Uyari("Okutulan Ürün Siparişte Yoktur.");
+                return;
+            }
+            _bekleyen = satir;
+            _lotBekleniyor = okunan.SeriLot;
+            label2.Text = _lotBekleniyor ? "LOT NO" : "MİKTAR";
+            lblUrun.Text = satir.Kodu + " " + satir.Aciklamasi + " (" + satir.Birim + ")";
+            txtDeger.Focus();
+        }
+
+        /// <summary>The quantity of a plain item, or the lot number of a lot-tracked one.</summary>
+        private void txtDeger_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter || _bekleyen == null) return;
+            string deger = txtDeger.Text.Trim();
+            txtDeger.Text = "";
+            clsSeriLot lot = null;
+            double miktar;
+            if (_lotBekleniyor)
+            {
+                if (deger == "") return;
+                frmLotBilgisi frm = new frmLotBilgisi(deger, _bekleyen.ItemID, false);
+                frm.ShowDialog();
+                lot = frm.LotBilgisi;
+                if (lot == null) return;
+                miktar = lot.Miktar;
+            }
+            else
+                miktar = deger.Replace(clsTools.YanChar, clsTools.AnaChar)._ToDoubleR();
+
+            if (miktar <= 0 || _bekleyen.YM + miktar > _bekleyen.IM)
+            {
+                Uyari("Miktar Sıfırdan Büyük ve Açık Miktardan Fazla Olmamalıdır.\nAçık Miktar: " + (_bekleyen.IM - _bekleyen.YM));
+                return;
+            }
+            _bekleyen.YM += miktar;
+            if (lot != null) _bekleyen.SeriLotlar.Add(lot);
+            _bekleyen = null;
+            lblUrun.Text = "";
+            txtBarkod.Focus();
+            EkranTasarimi();
+        }
+
+        /// <summary>The open lines: code, name, open quantity IM, received YM, unit.</summary>
+        void EkranTasarimi()
+        {
+            DataTable _dt = clsTools.ToDataTable(_satirlar);
+            dataGrid1.DataSource = _dt;
+            dataGrid1.TableStyles.Clear();
+            DataGridTableStyle ts = new DataGridTableStyle();
+            ts.MappingName = _dt.TableName;
+            int sira = 0;
+            foreach (DataColumn col in _dt.Columns)
+            {
+                DataGridTextBoxColumn _dataGrid = new DataGridTextBoxColumn();
+                if (sira == 3) { _dataGrid.Width = 55; _dataGrid.HeaderText = "KODU"; }
+                else if (sira == 4) { _dataGrid.Width = 85; _dataGrid.HeaderText = "AÇIKLAMA"; }
+                else if (sira == 6) { _dataGrid.Width = 35; _dataGrid.HeaderText = "IM"; }
+                else if (sira == 7) { _dataGrid.Width = 35; _dataGrid.HeaderText = "YM"; }
+                else if (sira == 8) { _dataGrid.Width = 30; _dataGrid.HeaderText = "BR"; }
+                else _dataGrid.Width = -1;
+                _dataGrid.MappingName = col.ColumnName;
+                ts.GridColumnStyles.Add(_dataGrid);
+                sira++;
+            }
+            dataGrid1.TableStyles.Add(ts);
+        }
+
+        /// <summary>Adds YM to the order lines, stores their lots and closes the order (DURUMU = 2)
+        /// when nothing is left open.</summary>
+        private void mnKaydet_Click(object sender, EventArgs e)
+        {
+            if (!_satirlar.Any(s => s.YM > 0))
+            {
+                Uyari("Kaydedilecek Satır Yoktur.");
+                return;
+            }
+            string firma = clsTools.User.firmaBilgileri.FirmaKodu;
+            foreach (clsSatirlar satir in _satirlar.Where(s => s.YM > 0))
+            {
+                MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, string.Format("UPDATE RBS_{0}_SIPARIS_S SET YUKLENEN_MIKTAR = YUKLENEN_MIKTAR + @ym WHERE ID = @id", firma), CommandType.Text,
+                    new KomutArgumanlari_ { ParametreAdi = "@ym", Parametre = satir.YM }, new KomutArgumanlari_ { ParametreAdi = "@id", Parametre = satir.ID });
+                foreach (clsSeriLot lot in satir.SeriLotlar)
+                    MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, string.Format("INSERT INTO RBS_{0}_SERILOT (SATIR_ID, LOT_NO, SKT, ACIKLAMA, MIKTAR, BIRIM_ID) VALUES (@satir, @lot, @skt, @aciklama, @miktar, @birim)", firma), CommandType.Text,
+                        new KomutArgumanlari_ { ParametreAdi = "@satir", Parametre = satir.ID },
+                        new KomutArgumanlari_ { ParametreAdi = "@lot", Parametre = lot.LotNo },
+                        new KomutArgumanlari_ { ParametreAdi = "@skt", Parametre = lot.SKT },
+                        new KomutArgumanlari_ { ParametreAdi = "@aciklama", Parametre = lot.Aciklama },
+                        new KomutArgumanlari_ { ParametreAdi = "@miktar", Parametre = lot.Miktar },
+                        new KomutArgumanlari_ { ParametreAdi = "@birim", Parametre = lot.BirimID });
+            }
+            if (clsKontrolluIslemler.Ornekle.Satirlar(_siparisID).Count == 0)
+                MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, string.Format("UPDATE RBS_{0}_SIPARIS_B SET DURUMU = 2 WHERE ID = @id", firma), CommandType.Text,
+                    new KomutArgumanlari_ { ParametreAdi = "@id", Parametre = _siparisID });
+            _satirlar.Clear();
+            new frmMessagaBox(frmMessagaBox.gelisTipi.Bilgilendirme, "Teslim Alma Kaydedildi.").ShowDialog();
+            Close();
+        }
+
+        private void mnKapat_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
