@@ -83,7 +83,7 @@ namespace PAPER_TERMINAL.DigerFisler.Ek_Fisler.LotluMalKabul
             if (M_S == 1)
             {
                 int l = veri._ToIntegerR();
-                l = ARTACAK ? l : l++;
+                l = ARTACAK ? l + 1 : l;
                 veri = l.ToString();
             }
             // PadLeft and PadRight never truncate, so a value longer than UZUNLUK comes back
