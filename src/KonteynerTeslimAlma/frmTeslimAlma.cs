@@ -93,26 +93,8 @@ namespace PAPER_TERMINAL.KonteynerTeslimAlma
         /// <summary>The open lines: code, name, open quantity IM, received YM, unit.</summary>
         void EkranTasarimi()
         {
-            DataTable _dt = clsTools.ToDataTable(_satirlar);
-            dataGrid1.DataSource = _dt;
-            dataGrid1.TableStyles.Clear();
-            DataGridTableStyle ts = new DataGridTableStyle();
-            ts.MappingName = _dt.TableName;
-            int sira = 0;
-            foreach (DataColumn col in _dt.Columns)
-            {
-                DataGridTextBoxColumn _dataGrid = new DataGridTextBoxColumn();
-                if (sira == 3) { _dataGrid.Width = 55; _dataGrid.HeaderText = "KODU"; }
-                else if (sira == 4) { _dataGrid.Width = 85; _dataGrid.HeaderText = "AÇIKLAMA"; }
-                else if (sira == 6) { _dataGrid.Width = 35; _dataGrid.HeaderText = "IM"; }
-                else if (sira == 7) { _dataGrid.Width = 35; _dataGrid.HeaderText = "YM"; }
-                else if (sira == 8) { _dataGrid.Width = 30; _dataGrid.HeaderText = "BR"; }
-                else _dataGrid.Width = -1;
-                _dataGrid.MappingName = col.ColumnName;
-                ts.GridColumnStyles.Add(_dataGrid);
-                sira++;
-            }
-            dataGrid1.TableStyles.Add(ts);
+            clsTools.GridDoldur(dataGrid1, clsTools.ToDataTable(_satirlar),
+                "Kodu", "KODU", 55, "Aciklamasi", "AÇIKLAMA", 85, "IM", "IM", 35, "YM", "YM", 35, "Birim", "BR", 30);
         }
 
         /// <summary>Adds YM to the order lines, stores their lots and closes the order (DURUMU = 2)

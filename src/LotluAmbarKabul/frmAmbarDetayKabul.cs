@@ -82,26 +82,8 @@ namespace PAPER_TERMINAL.LotluAmbarKabul
         /// <summary>The slip's lines: code, name, quantity, checked quantity, unit.</summary>
         void EkranTasarimi()
         {
-            DataTable _dt = clsTools.ToDataTable(_satirlar);
-            dataGrid1.DataSource = _dt;
-            dataGrid1.TableStyles.Clear();
-            DataGridTableStyle ts = new DataGridTableStyle();
-            ts.MappingName = _dt.TableName;
-            int sira = 0;
-            foreach (DataColumn col in _dt.Columns)
-            {
-                DataGridTextBoxColumn _dataGrid = new DataGridTextBoxColumn();
-                if (sira == 1) { _dataGrid.Width = 55; _dataGrid.HeaderText = "KODU"; }
-                else if (sira == 2) { _dataGrid.Width = 80; _dataGrid.HeaderText = "AÇIKLAMA"; }
-                else if (sira == 3) { _dataGrid.Width = 40; _dataGrid.HeaderText = "MİKTAR"; }
-                else if (sira == 4) { _dataGrid.Width = 40; _dataGrid.HeaderText = "KONTROL"; }
-                else if (sira == 5) { _dataGrid.Width = 30; _dataGrid.HeaderText = "BR"; }
-                else _dataGrid.Width = -1;
-                _dataGrid.MappingName = col.ColumnName;
-                ts.GridColumnStyles.Add(_dataGrid);
-                sira++;
-            }
-            dataGrid1.TableStyles.Add(ts);
+            clsTools.GridDoldur(dataGrid1, clsTools.ToDataTable(_satirlar),
+                "Kodu", "KODU", 55, "Aciklamasi", "AÇIKLAMA", 80, "Miktar", "MİKTAR", 40, "Kontrol", "KONTROL", 40, "Birim", "BR", 30);
         }
 
         private void mnLotlar_Click(object sender, EventArgs e)

@@ -64,6 +64,21 @@ namespace PAPER_TERMINAL
             return dt;
         }
 
+        /// <summary>Binds the table to the read-only grid showing only the given columns, each as
+        /// (column name, header, width).</summary>
+        public static void GridDoldur(DataGrid grid, DataTable dt, params object[] kolonlar)
+        {
+            grid.ReadOnly = true;
+            grid.RowHeadersVisible = false;
+            grid.DataSource = dt;
+            grid.TableStyles.Clear();
+            DataGridTableStyle ts = new DataGridTableStyle();
+            ts.MappingName = dt.TableName;
+            for (int i = 0; i < kolonlar.Length; i += 3)
+                ts.GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = (string)kolonlar[i], HeaderText = (string)kolonlar[i + 1], Width = (int)kolonlar[i + 2] });
+            grid.TableStyles.Add(ts);
+        }
+
         /// <summary>The culture's decimal separator.</summary>
         public static string AnaChar
         {

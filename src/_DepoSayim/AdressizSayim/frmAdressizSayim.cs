@@ -177,25 +177,8 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
         /// <summary>Shows the active address's lines: code, name, quantity, unit.</summary>
         void EkranTasarimi()
         {
-            DataTable _dt = clsTools.ToDataTable(_aktif == null ? new List<clsSatirlar>() : _aktif.UrunListesi);
-            dataGrid1.DataSource = _dt;
-            dataGrid1.TableStyles.Clear();
-            DataGridTableStyle ts = new DataGridTableStyle();
-            ts.MappingName = _dt.TableName;
-            int sira = 0;
-            foreach (DataColumn col in _dt.Columns)
-            {
-                DataGridTextBoxColumn _dataGrid = new DataGridTextBoxColumn();
-                if (sira == 2) { _dataGrid.Width = 60; _dataGrid.HeaderText = "KODU"; }
-                else if (sira == 3) { _dataGrid.Width = 100; _dataGrid.HeaderText = "AÇIKLAMA"; }
-                else if (sira == 4) { _dataGrid.Width = 40; _dataGrid.HeaderText = "MİKTAR"; }
-                else if (sira == 5) { _dataGrid.Width = 35; _dataGrid.HeaderText = "BİRİM"; }
-                else _dataGrid.Width = -1;
-                _dataGrid.MappingName = col.ColumnName;
-                ts.GridColumnStyles.Add(_dataGrid);
-                sira++;
-            }
-            dataGrid1.TableStyles.Add(ts);
+            clsTools.GridDoldur(dataGrid1, clsTools.ToDataTable(_aktif == null ? new List<clsSatirlar>() : _aktif.UrunListesi),
+                "Kodu", "KODU", 60, "Aciklamasi", "AÇIKLAMA", 100, "Miktar", "MİKTAR", 40, "Birim", "BİRİM", 35);
         }
 
         private void mnLotlar_Click(object sender, EventArgs e)
