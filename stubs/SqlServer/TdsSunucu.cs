@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -185,7 +186,7 @@ namespace SqlServerStandIn
                 r.ReadByte();
                 parametreler.Add(new KeyValuePair<string, object>(ad, Deger(r)));
             }
-            return Sorgu((string)parametreler[0].Value, parametreler.GetRange(Math.Min(2, parametreler.Count), Math.Max(0, parametreler.Count - 2)), true);
+            return Sorgu((string)parametreler[0].Value, parametreler.Skip(2).ToList(), true);
         }
 
         /// <summary>Reads one RPC parameter value (TYPE_INFO then the value) as SQLite takes it.</summary>
