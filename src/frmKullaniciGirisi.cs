@@ -67,7 +67,6 @@ namespace PAPER_TERMINAL
             kullanici.ambarBilgileri.AdresliTakip = dt.Rows[0][3]._ToBooleanR();
             clsTools.User = kullanici;
 
-            txtSifre.Text = "";
             Hide();
             new frmAnaMenu().ShowDialog();
             Close();

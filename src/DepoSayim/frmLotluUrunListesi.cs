@@ -90,6 +90,7 @@ namespace PAPER_TERMINAL.DepoSayim
             this.cmbKategori.DisplayMember = "ACIKLAMA";
             this.cmbKategori.ValueMember = "ID";
             this.cmbKategori.SelectedIndex = 0;
+            this.dataGrid1.DataSource = new DataTable();
         }
     }
 }

@@ -122,7 +122,7 @@ namespace PAPER_TERMINAL.KonteynerTeslimAlma
             this.dataGrid1.Size = new System.Drawing.Size(240, 155);
             this.dataGrid1.TabIndex = 2;
             // 
-            // frmAdressizSayim
+            // frmTeslimAlma
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using PAPER_TERMINAL.AdresBilgisi;
 using frmLotBilgisi = PAPER_TERMINAL.DepoSayim.frmLotBilgisi;
@@ -44,7 +43,11 @@ namespace PAPER_TERMINAL.KonteynerTeslimAlma
             if (barkod == "") return;
 
             clsOkunan okunan = clsKontrolluIslemler.Ornekle.SatirGetir(barkod);
-            clsSatirlar satir = okunan == null ? null : _satirlar.FirstOrDefault(s => s.ItemID == okunan.ItemID);
+            // The item's first line with an open quantity, or its first line when none has.
+            clsSatirlar satir = null;
+            foreach (clsSatirlar s in _satirlar)
+                if (okunan != null && s.ItemID == okunan.ItemID && (satir == null || (satir.YM >= satir.IM && s.YM < s.IM)))
+                    satir = s;
             if (satir == null)
             {
                 Uyari("Okutulan Ürün Siparişte Yoktur.");
@@ -94,21 +97,25 @@ namespace PAPER_TERMINAL.KonteynerTeslimAlma
         void EkranTasarimi()
         {
             clsTools.GridDoldur(dataGrid1, clsTools.ToDataTable(_satirlar),
-                "Kodu", "KODU", 55, "Aciklamasi", "AÇIKLAMA", 85, "IM", "IM", 35, "YM", "YM", 35, "Birim", "BR", 30);
+                "Kodu", "KODU", 55, "Aciklamasi", "AÇIKLAMA", 80, "IM", "IM", 35, "YM", "YM", 35, "Birim", "BR", 30);
         }
 
         /// <summary>Adds YM to the order lines, stores their lots and closes the order (DURUMU = 2)
         /// when nothing is left open.</summary>
         private void mnKaydet_Click(object sender, EventArgs e)
         {
-            if (!_satirlar.Any(s => s.YM > 0))
+            bool okunanVar = false;
+            foreach (clsSatirlar satir in _satirlar)
+                if (satir.YM > 0) okunanVar = true;
+            if (!okunanVar)
             {
                 Uyari("Kaydedilecek Satır Yoktur.");
                 return;
             }
             string firma = clsTools.User.firmaBilgileri.FirmaKodu;
-            foreach (clsSatirlar satir in _satirlar.Where(s => s.YM > 0))
+            foreach (clsSatirlar satir in _satirlar)
             {
+                if (satir.YM <= 0) continue;
                 MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, string.Format("UPDATE RBS_{0}_SIPARIS_S SET YUKLENEN_MIKTAR = YUKLENEN_MIKTAR + @ym WHERE ID = @id", firma), CommandType.Text,
                     new KomutArgumanlari_ { ParametreAdi = "@ym", Parametre = satir.YM }, new KomutArgumanlari_ { ParametreAdi = "@id", Parametre = satir.ID });
                 foreach (clsSeriLot lot in satir.SeriLotlar)
@@ -123,7 +130,6 @@ namespace PAPER_TERMINAL.KonteynerTeslimAlma
             if (clsKontrolluIslemler.Ornekle.Satirlar(_siparisID).Count == 0)
                 MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, string.Format("UPDATE RBS_{0}_SIPARIS_B SET DURUMU = 2 WHERE ID = @id", firma), CommandType.Text,
                     new KomutArgumanlari_ { ParametreAdi = "@id", Parametre = _siparisID });
-            _satirlar.Clear();
             new frmMessagaBox(frmMessagaBox.gelisTipi.Bilgilendirme, "Teslim Alma Kaydedildi.").ShowDialog();
             Close();
         }

@@ -101,7 +101,7 @@ namespace PAPER_TERMINAL.LotluAmbarKabul
             this.dataGrid1.Size = new System.Drawing.Size(240, 198);
             this.dataGrid1.TabIndex = 2;
             // 
-            // frmAdressizSayim
+            // frmAmbarDetayKabul
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;

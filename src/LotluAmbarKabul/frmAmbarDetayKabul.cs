@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using PAPER_TERMINAL.AdresBilgisi;
 using PAPER_TERMINAL.AmbarTransfer;
@@ -69,7 +68,11 @@ namespace PAPER_TERMINAL.LotluAmbarKabul
                     }
 
             clsOkunan urun = clsKontrolluIslemler.Ornekle.SatirGetir(okunan);
-            clsTransferSatir lotsuz = urun == null ? null : _satirlar.FirstOrDefault(s => s.ItemID == urun.ItemID && s.SeriLotlar.Count == 0);
+            // The item's first line without lots that is not fully checked, or its first such line.
+            clsTransferSatir lotsuz = null;
+            foreach (clsTransferSatir s in _satirlar)
+                if (urun != null && s.ItemID == urun.ItemID && s.SeriLotlar.Count == 0 && (lotsuz == null || (lotsuz.Kontrol >= lotsuz.Miktar && s.Kontrol < s.Miktar)))
+                    lotsuz = s;
             if (lotsuz == null)
             {
                 Uyari("Okutulan Lot veya Barkod Fişte Yoktur.");
@@ -83,7 +86,7 @@ namespace PAPER_TERMINAL.LotluAmbarKabul
         void EkranTasarimi()
         {
             clsTools.GridDoldur(dataGrid1, clsTools.ToDataTable(_satirlar),
-                "Kodu", "KODU", 55, "Aciklamasi", "AÇIKLAMA", 80, "Miktar", "MİKTAR", 40, "Kontrol", "KONTROL", 40, "Birim", "BR", 30);
+                "Kodu", "KODU", 50, "Aciklamasi", "AÇIKLAMA", 75, "Miktar", "MİKTAR", 40, "Kontrol", "KONTROL", 40, "Birim", "BR", 30);
         }
 
         private void mnLotlar_Click(object sender, EventArgs e)
@@ -95,7 +98,10 @@ namespace PAPER_TERMINAL.LotluAmbarKabul
         /// <summary>Sets TERMINAL_ALINDI, asking first when some line is not fully checked.</summary>
         private void mnKabul_Click(object sender, EventArgs e)
         {
-            if (_satirlar.Any(s => s.Kontrol < s.Miktar) &&
+            bool eksikVar = false;
+            foreach (clsTransferSatir satir in _satirlar)
+                if (satir.Kontrol < satir.Miktar) eksikVar = true;
+            if (eksikVar &&
                 new frmMessagaBox(frmMessagaBox.gelisTipi.Soru_YES_NO, "Kontrolü Tamamlanmayan Satırlar Var.\nYine de Kabul Edilsin mi?").ShowDialog() != DialogResult.Yes)
                 return;
             MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, string.Format("UPDATE RBS_{0}_FBASLIK SET TERMINAL_ALINDI = 1 WHERE ID = @id", clsTools.User.firmaBilgileri.FirmaKodu), CommandType.Text,

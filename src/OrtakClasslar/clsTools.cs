@@ -65,15 +65,17 @@ namespace PAPER_TERMINAL
         }
 
         /// <summary>Binds the table to the read-only grid showing only the given columns, each as
-        /// (column name, header, width).</summary>
+        /// (column name, header, width), with no row headers and no sorting, so that the grid's
+        /// row numbers stay the list's indexes.</summary>
         public static void GridDoldur(DataGrid grid, DataTable dt, params object[] kolonlar)
         {
             grid.ReadOnly = true;
-            grid.RowHeadersVisible = false;
+            grid.AllowSorting = false;
             grid.DataSource = dt;
             grid.TableStyles.Clear();
             DataGridTableStyle ts = new DataGridTableStyle();
             ts.MappingName = dt.TableName;
+            ts.RowHeadersVisible = false;
             for (int i = 0; i < kolonlar.Length; i += 3)
                 ts.GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = (string)kolonlar[i], HeaderText = (string)kolonlar[i + 1], Width = (int)kolonlar[i + 2] });
             grid.TableStyles.Add(ts);

@@ -30,6 +30,7 @@ namespace PAPER_TERMINAL.Tests
         {
             Ortam.YeniSunucu();
             Ortam.OrnekVeri();
+            Ortam.Sql("INSERT INTO RBS_001_FSATIR (BASLIK_ID, ITEM_ID, BIRIM_ID, MIKTAR, AMBAR_ID) VALUES (1, 1, 1, 2, 1)");
             List<string> mesajlar = null;
             int kalan = Kabul(f =>
             {
@@ -37,8 +38,16 @@ namespace PAPER_TERMINAL.Tests
                 Assert.Equal("Fabrika Depo > Merkez Depo", Ortam.Alan<Label>(f, "lblAmbar").Text);
                 Ortam.Yaz(f, "txtBarkod", "TLOT1");
                 Ortam.Yaz(f, "txtBarkod", "TLOT2");
-                for (int i = 0; i < 5; i++) Ortam.Yaz(f, "txtBarkod", "8690001");
-                Assert.Equal("M2=800/800,M1=5/5", Kontroller(f));
+                for (int i = 0; i < 7; i++) Ortam.Yaz(f, "txtBarkod", "8690001");
+                Assert.Equal("M2=800/800,M1=5/5,M1=2/2", Kontroller(f));
+                Ortam.SonKolonEkranda(f, 4);
+
+                // After a tap on the KODU header, LOTLAR on the row that shows M2 gives M2's lots.
+                DataGrid grid = Ortam.Alan<DataGrid>(f, "dataGrid1");
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, grid.GetCellBounds(0, 0).Left + 5, grid.GetCellBounds(0, 0).Top - 5, 0) });
+                for (int i = 0; i < 3; i++)
+                    if ((string)grid[i, 0] == "M2") grid.CurrentCell = new DataGridCell(i, 0);
                 Ortam.Calistir(() => Ortam.Tikla(f, "mnLotlar_Click"), d =>
                 {
                     Assert.Equal(new[] { "TLOT1", "TLOT2" }, ((DataTable)Ortam.Alan<DataGrid>(d, "dataGrid1").DataSource).Rows.Cast<DataRow>().Select(r => r["LotNo"]));

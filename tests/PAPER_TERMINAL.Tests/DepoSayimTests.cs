@@ -32,6 +32,7 @@ namespace PAPER_TERMINAL.Tests
             {
                 if (d is frmLotluUrunListesi)
                 {
+                    Ortam.Alan<TextBox>(d, "txtArama").Focus();
                     Ortam.Alan<CheckBox>(d, "chkHatirla").Checked = hatirla;
                     Ortam.Tikla(d, "btnAra_Click");
                     Ortam.Tikla(d, "btnOnayla_Click");
@@ -68,6 +69,8 @@ namespace PAPER_TERMINAL.Tests
                 Ortam.Yaz(f, "txtMiktar", "2");
                 Ortam.Yaz(f, "txtBarkod", "8690001");
                 Ortam.Yaz(f, "txtMiktar", "3");
+                Ortam.Yaz(f, "txtBarkod", "8690002");
+                Ortam.Yaz(f, "txtMiktar", "7");
                 Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "LOT1"), d =>
                 {
                     lotBilgisi = string.Join("|", new[] { "txtMiktar", "txtWeight", "txtLenght" }.Select(k => Ortam.Alan<TextBox>(d, k).Text));
@@ -75,11 +78,12 @@ namespace PAPER_TERMINAL.Tests
                 });
                 Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "YENI1"), YeniLot("4"));
                 DataTable satirlar = (DataTable)Ortam.Alan<DataGrid>(f, "dataGrid1").DataSource;
-                Assert.Equal(new[] { "M1|5|AD", "M2|504|KG" }, satirlar.Rows.Cast<DataRow>().Select(r => r["Kodu"] + "|" + r["Miktar"] + "|" + r["Birim"]));
+                Assert.Equal(new[] { "M1|5|AD", "M2|511|KG" }, satirlar.Rows.Cast<DataRow>().Select(r => r["Kodu"] + "|" + r["Miktar"] + "|" + r["Birim"]));
+                Ortam.SonKolonEkranda(f, 3);
                 Assert.Contains("Kaydedildi", Kaydet(f));
             });
             Assert.Equal("500|510|1200", lotBilgisi);
-            Assert.Equal(new[] { "0|1|1|5||1", "0|2|2|500|LOT1|1", "0|2|2|4|YENI1|1" }, Yazilanlar());
+            Assert.Equal(new[] { "0|1|1|5||1", "0|2|2|500|LOT1|1", "0|2|2|4|YENI1|1", "0|2|2|7||1" }, Yazilanlar());
         }
 
         [Fact]
@@ -123,11 +127,12 @@ namespace PAPER_TERMINAL.Tests
         {
             Ortam.YeniSunucu();
             Ortam.OrnekVeri();
-            Ortam.Sql(@"INSERT INTO LotListesi001 (LOT_NO, ITEM_ID, AMBAR_ID, TUR, [ANA MİKTAR]) VALUES ('LOT9', 1, 1, 1, 1), ('LOT9', 2, 1, 1, 1)");
+            Ortam.Sql(@"INSERT INTO LotListesi001 (LOT_NO, ITEM_ID, AMBAR_ID, TUR, [ANA MİKTAR]) VALUES ('LOT9', 1, 1, 1, 1), ('LOT9', 2, 1, 1, 1), ('LOT12', 2, 1, 12, 1)");
             Say("btnNormal_Click", f =>
             {
-                // Two items hold the lot; an unknown code with no item chosen.
+                // Two items hold the lot; a lot with only TUR 12 rows; an unknown code with no item chosen.
                 Assert.Contains("Birden Fazla", Assert.Single(Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "LOT9"))));
+                Assert.Contains("Bulunamadı", Assert.Single(Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "LOT12"))));
                 Assert.Contains("Bulunamadı", Assert.Single(Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "YOK"), d => d.Close())));
 
                 // An unknown lot remembers the chosen item for the next one.

@@ -96,6 +96,13 @@ namespace PAPER_TERMINAL.Tests
             Tikla(form, kutu + "_KeyDown", new KeyEventArgs(Keys.Enter));
         }
 
+        /// <summary>Asserts that the form's grid shows its last column whole.</summary>
+        public static void SonKolonEkranda(Form form, int sonKolon)
+        {
+            DataGrid grid = Alan<DataGrid>(form, "dataGrid1");
+            Assert.True(grid.GetCellBounds(0, sonKolon).Right <= grid.ClientSize.Width);
+        }
+
         public static T Alan<T>(object form, string ad)
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)

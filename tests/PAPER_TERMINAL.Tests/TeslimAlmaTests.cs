@@ -32,21 +32,25 @@ namespace PAPER_TERMINAL.Tests
         {
             Ortam.YeniSunucu();
             Ortam.OrnekVeri();
+            Ortam.Sql("INSERT INTO RBS_001_SIPARIS_S (BASLIK_ID, ITEM_ID, BIRIM_ID, MIKTAR, YUKLENEN_MIKTAR) VALUES (1, 1, 1, 2, 0)");
             int kalan = TeslimAl(f =>
             {
+                Ortam.SonKolonEkranda(f, 4);
                 Ortam.Yaz(f, "txtBarkod", "8690001");
                 Ortam.Yaz(f, "txtDeger", "4");
                 Ortam.Calistir(() => Ortam.Tikla(f, "mnKaydet_Click"));
             });
             Assert.Equal(1, kalan);
-            Assert.Equal(new[] { "4|1|0", "0|1|0" }, Okunanlar());
+            Assert.Equal(new[] { "4|1|0", "0|1|0", "0|1|0" }, Okunanlar());
 
             kalan = TeslimAl(f =>
             {
                 DataTable satirlar = (DataTable)Ortam.Alan<DataGrid>(f, "dataGrid1").DataSource;
-                Assert.Equal(new[] { "M1|6", "M2|500" }, satirlar.Rows.Cast<DataRow>().Select(r => r["Kodu"] + "|" + r["IM"]));
+                Assert.Equal(new[] { "M1|6", "M2|500", "M1|2" }, satirlar.Rows.Cast<DataRow>().Select(r => r["Kodu"] + "|" + r["IM"]));
                 Ortam.Yaz(f, "txtBarkod", "8690001");
                 Ortam.Yaz(f, "txtDeger", "6");
+                Ortam.Yaz(f, "txtBarkod", "8690001");
+                Ortam.Yaz(f, "txtDeger", "2");
                 Ortam.Yaz(f, "txtBarkod", "8690002");
                 Ortam.Calistir(() => Ortam.Yaz(f, "txtDeger", "KL1"), d =>
                 {
@@ -56,7 +60,7 @@ namespace PAPER_TERMINAL.Tests
                 Ortam.Calistir(() => Ortam.Tikla(f, "mnKaydet_Click"));
             });
             Assert.Equal(0, kalan);
-            Assert.Equal(new[] { "10|2|0", "500|2|1" }, Okunanlar());
+            Assert.Equal(new[] { "10|2|0", "500|2|1", "2|2|0" }, Okunanlar());
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using PAPER_TERMINAL.AdresBilgisi;
 using PAPER_TERMINAL.DepoSayim;
@@ -42,12 +41,10 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
 
         clsAdresSatiri AdresEkle(int adresID, string uzunAdres)
         {
-            clsAdresSatiri adres = _adresler.FirstOrDefault(a => a.AdresID == adresID);
-            if (adres == null)
-            {
-                adres = new clsAdresSatiri { AdresID = adresID, UzunAdres = uzunAdres, Gui = Guid.NewGuid().ToString(), UrunListesi = new List<clsSatirlar>() };
-                _adresler.Add(adres);
-            }
+            foreach (clsAdresSatiri mevcut in _adresler)
+                if (mevcut.AdresID == adresID) return mevcut;
+            clsAdresSatiri adres = new clsAdresSatiri { AdresID = adresID, UzunAdres = uzunAdres, Gui = Guid.NewGuid().ToString(), UrunListesi = new List<clsSatirlar>() };
+            _adresler.Add(adres);
             return adres;
         }
 
@@ -103,6 +100,11 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
             {
                 case clsYeniLot.myLotLontrol.DogruUrun:
                     satir = clsDepoSayimlari.Ornekle.LottanSatirGetir(kod);
+                    if (satir == null)
+                    {
+                        Uyari("Okutulan Barkod veya Lot Bulunamadı.");
+                        return;
+                    }
                     LotSayim lot = satir.SeriLotSatirlari[0];
                     if (!_pratik && (lot = LotBilgisi(kod, satir.ID, true)) == null) return;
                     Ekle(satir, lot.Miktar, lot);
@@ -144,7 +146,9 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
         /// unit, or to a new line.</summary>
         void Ekle(clsSatirlar satir, double miktar, LotSayim lot)
         {
-            clsSatirlar mevcut = _aktif.UrunListesi.FirstOrDefault(s => s.ID == satir.ID && s.BirimID == satir.BirimID);
+            clsSatirlar mevcut = null;
+            foreach (clsSatirlar s in _aktif.UrunListesi)
+                if (s.ID == satir.ID && s.BirimID == satir.BirimID) mevcut = s;
             if (mevcut == null)
             {
                 mevcut = satir;
@@ -190,28 +194,35 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
                 Uyari("Seçilen Satırda Lot Yoktur.");
                 return;
             }
-            frmLotSatirlari frm = new frmLotSatirlari
-            {
-                SeriLotSatirlari = satir.SeriLotSatirlari.Select(l => new clsSeriLot { LotNo = l.LotNo, Miktar = l.Miktar, Birim = l.Birim, BirimID = l.BirimID, SKT = l.SKT, Gui = l.Gui, Weight_ = l.Weight, Lenght_ = l.Lenght }).ToList()
-            };
+            List<clsSeriLot> lotlar = new List<clsSeriLot>();
+            foreach (LotSayim l in satir.SeriLotSatirlari)
+                lotlar.Add(new clsSeriLot { LotNo = l.LotNo, Miktar = l.Miktar, Birim = l.Birim, BirimID = l.BirimID, SKT = l.SKT, Gui = l.Gui, Weight_ = l.Weight, Lenght_ = l.Lenght });
+            frmLotSatirlari frm = new frmLotSatirlari { SeriLotSatirlari = lotlar };
             frm.ShowDialog();
             if (frm.SeriLotSatirlari == null) return;
             // Lots deleted there leave the line and lower its quantity.
-            foreach (LotSayim silinen in satir.SeriLotSatirlari.Where(l => !frm.SeriLotSatirlari.Any(k => k.Gui == l.Gui)).ToList())
+            for (int i = satir.SeriLotSatirlari.Count - 1; i >= 0; i--)
             {
-                satir.SeriLotSatirlari.Remove(silinen);
-                satir.Miktar -= silinen.Miktar;
+                bool kaldi = false;
+                foreach (clsSeriLot k in frm.SeriLotSatirlari)
+                    if (k.Gui == satir.SeriLotSatirlari[i].Gui) kaldi = true;
+                if (kaldi) continue;
+                satir.Miktar -= satir.SeriLotSatirlari[i].Miktar;
+                satir.SeriLotSatirlari.RemoveAt(i);
             }
             if (satir.Miktar <= 0)
                 _aktif.UrunListesi.Remove(satir);
             EkranTasarimi();
         }
 
-        /// <summary>Writes a row per item, unit and lot of every address, unless the plan has been
-        /// closed meanwhile.</summary>
+        /// <summary>Writes a row per item, unit and lot of every address (the part not in a lot as a
+        /// row with no lot), unless the plan has been closed meanwhile.</summary>
         private void mnKaydet_Click(object sender, EventArgs e)
         {
-            if (!_adresler.Any(a => a.UrunListesi.Count > 0))
+            int satirSayisi = 0;
+            foreach (clsAdresSatiri adres in _adresler)
+                satirSayisi += adres.UrunListesi.Count;
+            if (satirSayisi == 0)
             {
                 Uyari("Kaydedilecek Satır Yoktur.");
                 return;
@@ -224,7 +235,14 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
             string komut = string.Format("INSERT INTO RBS_{0}_DEPOSAYIMS (SAYIM_ID, ADRES_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, WEIGHT_, LENGHT_, KULLANICI_ID, TARIH) VALUES (@sayim, @adres, @item, @birim, @miktar, @lot, @weight, @lenght, @kullanici, GETDATE())", clsTools.User.firmaBilgileri.FirmaKodu);
             foreach (clsAdresSatiri adres in _adresler)
                 foreach (clsSatirlar satir in adres.UrunListesi)
-                    foreach (LotSayim lot in satir.SeriLotSatirlari.Count > 0 ? satir.SeriLotSatirlari : new List<LotSayim> { new LotSayim { LotNo = "", Miktar = satir.Miktar } })
+                {
+                    List<LotSayim> yazilacaklar = new List<LotSayim>(satir.SeriLotSatirlari);
+                    double lotsuz = satir.Miktar;
+                    foreach (LotSayim lot in satir.SeriLotSatirlari)
+                        lotsuz -= lot.Miktar;
+                    if (Math.Round(lotsuz, 6) > 0)
+                        yazilacaklar.Add(new LotSayim { LotNo = "", Miktar = lotsuz });
+                    foreach (LotSayim lot in yazilacaklar)
                         MyConnect.Instance.ExecuteNonQuery(clsTools.YouConnect, komut, CommandType.Text,
                             new KomutArgumanlari_ { ParametreAdi = "@sayim", Parametre = _sayimID },
                             new KomutArgumanlari_ { ParametreAdi = "@adres", Parametre = adres.AdresID },
@@ -235,7 +253,7 @@ namespace PAPER_TERMINAL._DepoSayim.AdressizSayim
                             new KomutArgumanlari_ { ParametreAdi = "@weight", Parametre = lot.Weight },
                             new KomutArgumanlari_ { ParametreAdi = "@lenght", Parametre = lot.Lenght },
                             new KomutArgumanlari_ { ParametreAdi = "@kullanici", Parametre = clsTools.User.ID });
-            _adresler.ForEach(a => a.UrunListesi.Clear());
+                }
             new frmMessagaBox(frmMessagaBox.gelisTipi.Bilgilendirme, "Sayım Kaydedildi.").ShowDialog();
             Close();
         }
