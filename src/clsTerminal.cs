@@ -97,7 +97,7 @@ namespace PAPER_TERMINAL
                 while ((bytesRead = responseStream.Read(byteBuffer, 0, BufferSize)) > 0)
                 {
                     total += bytesRead;
-                    splashSCR.ShowProgress(100 * total / fileSize, "Yeni Sürüm İndiriliyor...");
+                    splashSCR.ShowProgress(fileSize > 0 ? (int)(100L * total / fileSize) : 0, "Yeni Sürüm İndiriliyor...");
                     localStream.Write(byteBuffer, 0, bytesRead);
                     
                 }

@@ -39,8 +39,8 @@ namespace PAPER_TERMINAL
             if (File.Exists(clsTools.Path + "\\data\\RBS.sdf"))
                 File.Delete(clsTools.Path + "\\data\\RBS.sdf");
 
-            SqlCeEngine _engine = new SqlCeEngine(clsTools.MyConnect);
-            _engine.CreateDatabase();
+            using (SqlCeEngine _engine = new SqlCeEngine(clsTools.MyConnect))
+                _engine.CreateDatabase();
             return TablolariOlustur();
         }
 
@@ -85,7 +85,7 @@ namespace PAPER_TERMINAL
         {
             // The left join keeps tables that have no columns, and rows are sorted by table name,
             // then column name.
-            return MyConnect.Instance.CeExecuteReader(clsTools.MyConnect, "SELECT tb.name, cl.name FROM SYS.tables as tb left outer join sys.columns as cl on tb.object_id = cl.object_id order by 1,2");
+            return MyConnect.Instance.CeExecuteReader(clsTools.MyConnect, "SELECT tb.TABLE_NAME, cl.COLUMN_NAME FROM INFORMATION_SCHEMA.TABLES as tb left outer join INFORMATION_SCHEMA.COLUMNS as cl on tb.TABLE_NAME = cl.TABLE_NAME WHERE tb.TABLE_TYPE = 'TABLE' order by 1,2");
         }
 
     }

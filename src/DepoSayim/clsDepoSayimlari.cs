@@ -183,7 +183,7 @@ namespace PAPER_TERMINAL.DepoSayim
                     Carpan1 = item[6]._ToDoubleR(),
                     Carpan2 = item[7]._ToDoubleR(),
                     ID = item[8]._ToIntegerR(),
-                    Miktar = item[9]._ToIntegerR(),
+                    Miktar = item[9]._ToDoubleR(),
                     SeriLot = true,
                     SeriLotSatirlari = new System.Collections.Generic.List<LotSayim>()
                 };
@@ -191,13 +191,13 @@ namespace PAPER_TERMINAL.DepoSayim
                 // scanned and its Miktar equals the line's Miktar.
                 ret.SeriLotSatirlari.Add(new LotSayim
                 {
-                    Birim = item[4]._ToString(),
+                    Birim = item[5]._ToString(),
                     BirimID = item[0]._ToIntegerR(),
                     Carpan1 = item[6]._ToDoubleR(),
                     Carpan2 = item[7]._ToDoubleR(),
                     Gui = Guid.NewGuid().ToString(),
                     LotNo = LotNo,
-                    Miktar = item[9]._ToIntegerR(),
+                    Miktar = item[9]._ToDoubleR(),
                     Weight = item[10]._ToDoubleR(),
                     Lenght = item[11]._ToDoubleR(),
                     SKT = DateTime.Now

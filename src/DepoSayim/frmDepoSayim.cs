@@ -93,7 +93,8 @@ namespace PAPER_TERMINAL.DepoSayim
                         DateTime _Tarih = new DateTime(Y1.Year, Y1.Month, Y1.Day, clsExtension._ToIntegerR(_dD[0]), clsExtension._ToIntegerR(_dD[1]), 0);
                         // Seconds are dropped from both sides, so the check works in whole
                         // minutes: with a 09:30 plan, 09:29:59 is blocked and 09:30:00 is allowed.
-                        DateTime _Tarihim = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, 0);
+                        DateTime _Simdi = DateTime.Now;
+                        DateTime _Tarihim = new DateTime(_Simdi.Year, _Simdi.Month, _Simdi.Day, _Simdi.Hour, _Simdi.Minute, 0);
 
                         if (_Tarihim < _Tarih)
                         {
@@ -118,17 +119,18 @@ namespace PAPER_TERMINAL.DepoSayim
                                 // AdresliTakip on the user's warehouse chooses between the
                                 // storage-address and address-free screens in both modes.
                                 if (clsTools.User.ambarBilgileri.AdresliTakip)
-                                    new PAPER_TERMINAL._DepoSayim.AdresliSayim.frmAdresliSayim(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1))).ShowDialog();
+                                    using (Form sayim = new PAPER_TERMINAL._DepoSayim.AdresliSayim.frmAdresliSayim(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1)))) sayim.ShowDialog();
                                 else
-                                    new PAPER_TERMINAL._DepoSayim.AdressizSayim.frmAdressizSayim(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1))).ShowDialog();
+                                    using (Form sayim = new PAPER_TERMINAL._DepoSayim.AdressizSayim.frmAdressizSayim(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1)))) sayim.ShowDialog();
                             }
                             else
                             {
                                 if (clsTools.User.ambarBilgileri.AdresliTakip)
-                                    new PAPER_TERMINAL._DepoSayim.PratikSayim.AdresliSayim.frmAdresliSayim(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1))).ShowDialog();
+                                    using (Form sayim = new PAPER_TERMINAL._DepoSayim.PratikSayim.AdresliSayim.frmAdresliSayim(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1)))) sayim.ShowDialog();
                                 else
-                                    new PAPER_TERMINAL._DepoSayim.PratikSayim.AdressizSayim.frmAdressizSayimi(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1))).ShowDialog();
+                                    using (Form sayim = new PAPER_TERMINAL._DepoSayim.PratikSayim.AdressizSayim.frmAdressizSayimi(clsExtension._ToIntegerR(clsTools.Veri_Getir(dataGrid1, 0)), clsExtension._ToString(clsTools.Veri_Getir(dataGrid1, 1)))) sayim.ShowDialog();
                             }
+                            islemSec.Dispose();
                         }
                         catch (Exception ex)
                         {

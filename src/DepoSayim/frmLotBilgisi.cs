@@ -47,7 +47,7 @@ namespace PAPER_TERMINAL.DepoSayim
                 txtLenght.Text = d[4]._ToDoubleR().ToString();
                 lblBirim.Tag = d[6]._ToIntegerR();
                 txtInc.Text = "";
-                // Ticking the box runs chkTabaka_CheckStateChanged. When the item row is found, it
+                // Ticking the box runs chkTabaka_CheckStateChanged. When the item row has a size, it
                 // recomputes txtMiktar from length and overwrites the summed quantity just shown.
                 if (d[5]._ToString() == "TABAKA")
                     chkTabaka.Checked = true;
@@ -130,10 +130,12 @@ namespace PAPER_TERMINAL.DepoSayim
         }
 
         /// <summary>
-        /// Quantity is length × agirlik / buyukluk, e.g. 1000 × 80 / 200 = 400.
+        /// Quantity is length × agirlik / buyukluk, e.g. 1000 × 80 / 200 = 400. Without a size
+        /// (buyukluk 0) the quantity is left as it is.
         /// </summary>
         private void hesapla()
         {
+            if (buyukluk == 0) return;
             txtMiktar.Text = (txtLenght.Text.Replace(clsTools.YanChar, clsTools.AnaChar)._ToDoubleR() * agirlik / buyukluk).ToString();
         }
         bool aka;

@@ -46,7 +46,7 @@ namespace PAPER_TERMINAL.DepoSayim
                 aramaKosulu += (rdKodu.Checked ? "KODU" : "ACIKLAMASI") + " LIKE '%" + arama[i].Replace("'", "''") + "%' AND ";
             }
 
-            System.Data.DataTable dt = MyConnect.Instance.ExecuteReader(clsTools.YouConnect, string.Format("SELECT ID, KODU, ACIKLAMASI FROM RBS_{0}_MALZEME WHERE SERI_LOT = 1 AND {1} KATEGORI_ID = {3} ORDER BY {2}", clsTools.User.firmaBilgileri.FirmaKodu, aramaKosulu, rdKodu.Checked ? 1 : 2, cmbKategori.SelectedValue._ToIntegerR()), CommandType.Text);
+            System.Data.DataTable dt = MyConnect.Instance.ExecuteReader(clsTools.YouConnect, string.Format("SELECT ID, KODU, ACIKLAMASI FROM RBS_{0}_MALZEME WHERE SERI_LOT = 1 AND {1} KATEGORI_ID = {3} ORDER BY {2}", clsTools.User.firmaBilgileri.FirmaKodu, aramaKosulu, rdKodu.Checked ? 2 : 3, cmbKategori.SelectedValue._ToIntegerR()), CommandType.Text);
             EkranTasarimi(dt);
         }
 

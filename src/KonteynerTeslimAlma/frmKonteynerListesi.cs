@@ -98,7 +98,7 @@ namespace PAPER_TERMINAL.KonteynerTeslimAlma
                     string URUN_AD = dataGrid1[dataGrid1.CurrentCell.RowNumber, 4]._ToString();
                     // ShowDialog blocks, so the refresh below runs only after the receipt screen
                     // closes.
-                    new frmTeslimAlma(SA_ID, BELGE_NO, TARIH,URUN_AD).ShowDialog();
+                    using (frmTeslimAlma teslimAlma = new frmTeslimAlma(SA_ID, BELGE_NO, TARIH,URUN_AD)) teslimAlma.ShowDialog();
                     Yenile();
                 }
             }

@@ -175,6 +175,7 @@ namespace PAPER_TERMINAL.LotluAmbarKabul
                     int ID = dataGrid1[dataGrid1.CurrentCell.RowNumber, 0]._ToIntegerR();
                     frmAmbarDetayKabul f = new frmAmbarDetayKabul(ID);
                     f.ShowDialog();
+                    f.Dispose();
                     // Refills after the dialog closes, so slips that no longer match the query
                     // drop off the list.
                     this.GridDoldur();

@@ -116,7 +116,7 @@ namespace PAPER_TERMINAL.OrtakClasslar
                 {
                     iTotalRead += iRead;
 
-                    splash.ShowProgress(100 * iTotalRead / iSize, "Yeni Sürüm İndiriliyor...");
+                    splash.ShowProgress(iSize > 0 ? (int)(100L * iTotalRead / iSize) : 0, "Yeni Sürüm İndiriliyor...");
                     _fileStream.Write(_buffer, 0, iRead);
                 }
                 splash.ShowProgress(100, "İndirme Tamamlandı");

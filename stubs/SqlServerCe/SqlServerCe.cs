@@ -1,6 +1,6 @@
 // Stand-in for SQL Server Compact (System.Data.SqlServerCe): the members the terminal calls, over
 // SQLite (Mono.Data.Sqlite) on the same file path. It turns "int IDENTITY PRIMARY KEY" into
-// SQLite's autoincrementing key and answers SYS.tables / sys.columns from SQLite's catalogue.
+// SQLite's autoincrementing key and answers INFORMATION_SCHEMA.TABLES / COLUMNS from SQLite's catalogue.
 using System;
 using System.Data.Common;
 using System.IO;
@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
-    public class SqlCeEngine
+    public class SqlCeEngine : IDisposable
     {
         readonly string baglanti;
         public SqlCeEngine(string connectionString) { baglanti = connectionString; }
@@ -20,6 +20,8 @@ namespace System.Data.SqlServerCe
             if (File.Exists(dosya)) throw new InvalidOperationException("The database file already exists: " + dosya);
             using (SqliteConnection cn = new SqliteConnection("Data Source=" + dosya + ";Version=3")) cn.Open();
         }
+
+        public void Dispose() { }
     }
 
     public class SqlCeConnection : IDisposable
@@ -41,8 +43,8 @@ namespace System.Data.SqlServerCe
         {
             Sqlite.Open();
             using (SqliteCommand cmd = new SqliteCommand(
-                "CREATE TEMP VIEW sys_tables AS SELECT name || '' AS name, name || '' AS object_id FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%';" +
-                "CREATE TEMP VIEW sys_columns AS SELECT m.name || '' AS object_id, c.name || '' AS name FROM main.sqlite_master AS m, pragma_table_info(m.name) AS c WHERE m.type = 'table';", Sqlite))
+                "CREATE TEMP VIEW INFORMATION_SCHEMA_TABLES AS SELECT name || '' AS TABLE_NAME, CASE WHEN name LIKE 'sqlite%' THEN 'SYSTEM TABLE' ELSE 'TABLE' END AS TABLE_TYPE FROM main.sqlite_master WHERE type = 'table';" +
+                "CREATE TEMP VIEW INFORMATION_SCHEMA_COLUMNS AS SELECT m.name || '' AS TABLE_NAME, c.name || '' AS COLUMN_NAME FROM main.sqlite_master AS m, pragma_table_info(m.name) AS c WHERE m.type = 'table';", Sqlite))
                 cmd.ExecuteNonQuery();
         }
 
@@ -58,7 +60,7 @@ namespace System.Data.SqlServerCe
         public SqlCeCommand(string commandText, SqlCeConnection connection)
         {
             string sql = Regex.Replace(commandText, @"\bint\s+IDENTITY(\s*\(\s*\d+\s*,\s*\d+\s*\))?\s+PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\bsys\.(tables|columns)\b", "sys_$1", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bINFORMATION_SCHEMA\.(TABLES|COLUMNS)\b", "INFORMATION_SCHEMA_$1", RegexOptions.IgnoreCase);
             komut = new SqliteCommand(sql, connection.Sqlite);
             Parameters = new SqlCeParameterCollection(komut);
         }

@@ -91,6 +91,7 @@ namespace PAPER_TERMINAL.Tests
         {
             Ortam.YeniSunucu();
             Ortam.OrnekVeri();
+            Ortam.Sql("UPDATE LotListesi001 SET [ANA MİKTAR] = 500.5");
             Say("btnPratik_Click", f =>
             {
                 Ortam.Yaz(f, "txtBarkod", "8690001");
@@ -98,7 +99,7 @@ namespace PAPER_TERMINAL.Tests
                 Assert.Empty(Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "LOT1")));
                 Kaydet(f);
             });
-            Assert.Equal(new[] { "0|1|1|2||1", "0|2|2|500|LOT1|1" }, Yazilanlar());
+            Assert.Equal(new[] { "0|1|1|2||1", "0|2|2|" + 500.5 + "|LOT1|1" }, Yazilanlar());
         }
 
         [Fact]
@@ -140,7 +141,14 @@ namespace PAPER_TERMINAL.Tests
                 List<Type> acilanlar = new List<Type>();
                 Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "YENI2"), d => { acilanlar.Add(d.GetType()); YeniLot("6")(d); });
                 Assert.DoesNotContain(typeof(frmLotluUrunListesi), acilanlar);
-                Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "LOT1"), d => Ortam.Tikla(d, "btnOnayla_Click"));
+                // TABAKA with no size on the item: a typed length leaves the lot's quantity.
+                Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "LOT1"), d =>
+                {
+                    Ortam.Alan<CheckBox>(d, "chkTabaka").Checked = true;
+                    Ortam.Alan<TextBox>(d, "txtLenght").Text = "1000";
+                    Ortam.Tikla(d, "txtLenght_KeyUp", new KeyEventArgs(Keys.D0));
+                    Ortam.Tikla(d, "btnOnayla_Click");
+                });
 
                 // LOTLAR: deleting YENI2 lowers the line.
                 Ortam.Calistir(() => Ortam.Tikla(f, "mnLotlar_Click"), d =>

@@ -68,10 +68,11 @@ namespace PAPER_TERMINAL.Tests
         {
             Ortam.YeniSunucu();
             Ortam.OrnekVeri();
-            Ortam.Sql("INSERT INTO RBS_001_MALZEME (KODU, ACIKLAMASI, ANABIRIM_ID) VALUES ('M3', 'Başka', 3); INSERT INTO RBS_001_MALZEME_BIRIMI (ITEM_ID, KODU) VALUES (3, 'AD'); INSERT INTO RBS_001_BARKOD (BARKOD, ITEM_ID, BIRIM_ID) VALUES ('8690003', 3, 3)");
+            Ortam.Sql("INSERT INTO RBS_001_MALZEME (KODU, ACIKLAMASI, ANABIRIM_ID) VALUES ('M3', 'Başka', 3); INSERT INTO RBS_001_MALZEME_BIRIMI (ITEM_ID, KODU) VALUES (3, 'AD'); INSERT INTO RBS_001_BARKOD (BARKOD, ITEM_ID, BIRIM_ID) VALUES ('8690003', 3, 3); UPDATE RBS_001_SIPARIS_S SET MIKTAR = 499.5 WHERE ID = 2");
             List<string> mesajlar = new List<string>();
             TeslimAl(f =>
             {
+                Assert.Equal(499.5, ((DataTable)Ortam.Alan<DataGrid>(f, "dataGrid1").DataSource).Rows[1]["IM"]);
                 mesajlar.AddRange(Ortam.Calistir(() => Ortam.Yaz(f, "txtBarkod", "8690003")));
                 Ortam.Yaz(f, "txtBarkod", "8690001");
                 mesajlar.AddRange(Ortam.Calistir(() => Ortam.Yaz(f, "txtDeger", "11")));

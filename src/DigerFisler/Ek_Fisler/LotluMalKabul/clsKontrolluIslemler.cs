@@ -80,7 +80,7 @@ namespace PAPER_TERMINAL.DigerFisler.Ek_Fisler.LotluMalKabul
                                      BirimID = row[2]._ToIntegerR(),
                                      Kodu = row[3]._ToString(),
                                      Aciklamasi = row[4]._ToString(),
-                                     IM = row[5]._ToIntegerR(),
+                                     IM = row[5]._ToDoubleR(),
                                      Birim = row[6]._ToString(),
                                      LotNo = "",
                                      YM = 0,
